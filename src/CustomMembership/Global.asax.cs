@@ -13,6 +13,10 @@ namespace CustomMembership {
             RegisterRoutes(RouteTable.Routes);
         }
 
+        public static void RegisterRoutes(RouteCollection routes) {
+            routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Tasks", action = "Index", id = UrlParameter.Optional });
+        }
+
         public override void Init() {
             // Init runs once per pooled HttpApplication instance, so the handler is attached here
             // rather than in Application_Start, which runs only once.

@@ -1,0 +1,12 @@
+using System.Web.Security;
+
+namespace CustomMembership.Models {
+    public class FormsAuthenticationService : IFormsAuthenticationService {
+        public void SignIn(string userName, bool createPersistentCookie) {
+            FormsAuthentication.SetAuthCookie(userName, createPersistentCookie);
+        }
+        public void SignOut() {
+            FormsAuthentication.SignOut();
+        }
+    }
+}
